@@ -398,8 +398,6 @@ public class pertanyaan : MonoBehaviour {
 			break;
 		case 27:
 			soal = " Que peut-on mettre sur un mur ?";
-			// A typed answer only matches an entry that equals its whole lowercased text, so an
-			// entry with a slash is only matched when the player types the full slashed text.
 			jawaban = new string[]{"un poster","un tableau","un autocollant/un sticker", "photo"};
 			nilai = new int[]{32,30,26,10};
 			break;
@@ -451,9 +449,7 @@ public class pertanyaan : MonoBehaviour {
 		case 37:
 			soal = " Quel aliment est conseillé lorsqu'on fait un régime ?";
 			jawaban = new string[]{"des légumes","des fruits","de l'eau","de jus de boissons","pomme de terre"};
-			// This question has five answers but only four points, so revealing the fifth answer
-			// indexes past the end of nilai.
-			nilai = new int[]{65,17,9,6};
+			nilai = new int[]{65,17,9,6,3};
 			break;
 		case 38:
 			soal = " Quelle partie du corps peut être un sujet de complexe chez une femme ?";
@@ -487,9 +483,8 @@ public class pertanyaan : MonoBehaviour {
 			var list = words.FindAll(
 				w =>
 			{
-				// StartsWith is case-sensitive, and the word list is lowercase, so typed capitals
-				// match nothing.
-				return w.StartsWith(myText);
+				// The word list is lowercase, so the typed text is lowercased too.
+				return w.StartsWith(myText.ToLower());
 			}
 			);
 
@@ -551,9 +546,9 @@ public class pertanyaan : MonoBehaviour {
 		// The wait lets the "checking" prompt animation play before the result is shown.
 		yield return new WaitForSeconds(4);
 		string val = strjawaban;
-		// The answer has to match a jawaban entry exactly after lowercasing. Spaces and accents
-		// must be exact too.
-		int pos = Array.IndexOf(jawaban, val.ToLower());
+		// The answer has to match one slash-separated alternative of a jawaban entry exactly after
+		// lowercasing. Spaces and accents must be exact too.
+		int pos = Array.FindIndex(jawaban, j => j.Split('/').Contains(val.ToLower()));
 
 		//fungsi untuk pengambilan jawaban yang telah di input dari input field 
 		if (pos > -1) {
