@@ -44,7 +44,7 @@ public static class Permainan {
 		if (baris.StartsWith ("/")) {
 			Tekan (baris);
 			Engine.RunFrames (1, langkah);
-		} else if (p != null && baris != "") {
+		} else if (p != null) {
 			Ketik (baris);
 			System.Console.WriteLine (Layar ());
 			p.lihatJawaban ();

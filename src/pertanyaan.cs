@@ -18,7 +18,7 @@ public class pertanyaan : MonoBehaviour {
 	public int kesempatanSalah;
 	public int kesempatanBenar;
 	private string soal;
-	private string strjawaban;
+	private string strjawaban = string.Empty;
 	private string[] jawaban;
 	private string[] jawabanMungkin;
 	private int[] nilai;
@@ -549,6 +549,9 @@ public class pertanyaan : MonoBehaviour {
 		// The answer has to match one slash-separated alternative of a jawaban entry exactly after
 		// lowercasing. Spaces and accents must be exact too.
 		int pos = Array.FindIndex(jawaban, j => j.Split('/').Contains(val.ToLower()));
+		// An answer whose cover is already off was found before: it is still right, but neither
+		// counts nor scores again.
+		bool belumTerbuka = pos > -1 && new GameObject[]{tutupJawaban1, tutupJawaban2, tutupJawaban3, tutupJawaban4, tutupJawaban5, tutupJawaban6, tutupJawaban7}[pos].activeSelf;
 
 		//fungsi untuk pengambilan jawaban yang telah di input dari input field 
 		if (pos > -1) {
@@ -557,11 +560,10 @@ public class pertanyaan : MonoBehaviour {
 			txtpetunjukHasilJawaban.text = "réponse Vrai";
 			animatorPetunjukHasilJawaban.SetTrigger ("TrigerPtnjkHasilJawab");
 			// kesempatanBenar counts the correct answers still needed. When it hits 0,
-			// jedaMunculInput moves to the reveal step. Typing the same correct answer again also
-			// counts down and adds its points again.
-			kesempatanBenar = kesempatanBenar-1;
+			// jedaMunculInput moves to the reveal step.
+			if (belumTerbuka) kesempatanBenar = kesempatanBenar-1;
 			//pilih relatif dari jawabannya pos
-			switch (pos) {
+			switch (belumTerbuka ? pos : -1) {
 			case 0:
 				tutupJawaban1.SetActive (false); 
 				tutupSkor1.SetActive(false);

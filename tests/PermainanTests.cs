@@ -101,6 +101,10 @@ public class PermainanTests {
 	public void Answer_RightUncoversAndScores_WrongCostsAChance_LastChanceEndsTheGuessing () {
 		var p = Babak (3);
 		int nilai = int.Parse (p.txtNilai2.text);
+		// The answer button clicked before anything is typed: a wrong answer.
+		Permainan.Jalankan ("");
+		Assert.Equal (2, p.kesempatanSalah);
+		Assert.Equal ("0", p.txtSkor.text);
 		Permainan.Jalankan (Jawaban (p, 2).ToUpper ());
 		Assert.False (p.tutupJawaban2.activeSelf || p.tutupSkor2.activeSelf);
 		Assert.True (p.tutupJawaban1.activeSelf);
@@ -111,13 +115,12 @@ public class PermainanTests {
 		Assert.Equal ("timer_in", Trigger (p.timer));
 
 		Permainan.Jalankan ("une licorne");
-		Assert.Equal (2, p.kesempatanSalah);
-		Assert.Contains ("2 hasard", p.txtpetunjukHasilJawaban.text);
+		Assert.Equal (1, p.kesempatanSalah);
+		Assert.Contains ("1 hasard", p.txtpetunjukHasilJawaban.text);
 		Assert.True (Bunyi (p.jwb_salah_GO));
 		Assert.Equal (nilai.ToString (), p.txtSkor.text);
 		Assert.Equal ("TrigerInputJawab", Trigger (p.inputFolderGameobject));
 
-		Permainan.Jalankan ("une licorne");
 		Permainan.Jalankan ("une licorne");
 		Assert.Contains ("Chance que vous avez terminé", p.txtpetunjukHasilJawaban.text);
 		Assert.Equal (3, p.kesempatanSalah);
@@ -126,10 +129,12 @@ public class PermainanTests {
 	}
 
 	[Fact]
-	public void Answer_EveryOneFound_BringsTheRevealButton () {
+	public void Answer_EveryOneFound_BringsTheRevealButton_ARepeatCountsOnce () {
 		var p = Babak (3);
 		Permainan.Jalankan (Jawaban (p, 1));
+		Permainan.Jalankan (Jawaban (p, 1));
 		Permainan.Jalankan (Jawaban (p, 3));
+		Assert.Equal ((int.Parse (p.txtNilai1.text) + int.Parse (p.txtNilai3.text)).ToString (), p.txtSkor.text);
 		Assert.Null (Trigger (p.bukaJawab));
 		Permainan.Jalankan (Jawaban (p, 2));
 		Assert.Equal ("TrigerBukaJawab_in", Trigger (p.bukaJawab));
