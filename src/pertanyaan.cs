@@ -545,10 +545,9 @@ public class pertanyaan : MonoBehaviour {
 	{
 		// The wait lets the "checking" prompt animation play before the result is shown.
 		yield return new WaitForSeconds(4);
-		string val = strjawaban;
 		// The answer has to match one slash-separated alternative of a jawaban entry exactly after
 		// lowercasing. Spaces and accents must be exact too.
-		int pos = Array.FindIndex(jawaban, j => j.Split('/').Contains(val.ToLower()));
+		int pos = Array.FindIndex(jawaban, j => j.Split('/').Contains(strjawaban.ToLower()));
 		// An answer whose cover is already off was found before: it is still right, but neither
 		// counts nor scores again.
 		bool belumTerbuka = pos > -1 && new GameObject[]{tutupJawaban1, tutupJawaban2, tutupJawaban3, tutupJawaban4, tutupJawaban5, tutupJawaban6, tutupJawaban7}[pos].activeSelf;

@@ -48,19 +48,16 @@ public class soundmanager  : MonoBehaviour{
 		{
 			Debug.Log("play" + clickNum);
 			this.gameObject.GetComponent<Image>().sprite = onMusic;
-			AudioSource a = this.gameObject.GetComponent<AudioSource> ();
-			a.Play ();
+			this.gameObject.GetComponent<AudioSource> ().Play ();
 		}
 		if(clickNum==1)
 		{
 			Debug.Log("close" + clickNum);
 			this.gameObject.GetComponent<Image>().sprite = offMusic;
-			AudioSource a = this.gameObject.GetComponent<AudioSource> ();
-			a.Stop ();
+			this.gameObject.GetComponent<AudioSource> ().Stop ();
 		}
 
 		PlayerPrefs.SetInt("music",clickNum);
-		int s = PlayerPrefs.GetInt("music");
-		Debug.Log("simpan " + s);
+		Debug.Log("simpan " + PlayerPrefs.GetInt("music"));
 	}
 }
